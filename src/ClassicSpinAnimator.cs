@@ -1,0 +1,43 @@
+using System;
+using UnityEngine;
+
+public class ClassicSpinAnimator : MonoBehaviour, ISpinAnimator
+{
+	private SlotsNetwork.ReelSystem f_reelSystem;
+	private Vector3[] f_reelInitialPos;
+	private GoTweenChain[] f_reelMoveChains;
+	private AudioSource f_spinSource;
+	public ClassicSpinAnimator (SlotsNetwork.ReelSystem reelSystem, SlotsNetwork.MachineTableDimensions tableDimensions)
+	{
+		// One move chain per reel column, indexed by column.
+		f_reelMoveChains = new GoTweenChain[tableDimensions.numOfColumns];
+
+		f_reelSystem = reelSystem;
+		f_isAnimatingSpin = false;
+	}
+
+	private Action f_onAnimationEnd;
+	public Action onAnimationEnd {
+		get{ return f_onAnimationEnd; }
+		set{ f_onAnimationEnd = value; }
+	}
+
+	private bool f_isAnimatingSpinValue = false;
+	public bool f_isAnimatingSpin {
+		get{
+			return f_isAnimatingSpinValue;
+		}
+
+		private set{
+			f_isAnimatingSpinValue = value;
+		}
+	}
+	private void animationEnd ()
+	{
+		// Cleared before the reset and callback, so listeners notified of the end already see no
+		// spin playing.
+		f_isAnimatingSpin = false;
+		f_reelSystem.ResetReelsPosition();
+		onAnimationEnd();
+	}
+}
