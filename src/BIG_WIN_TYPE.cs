@@ -1,0 +1,5 @@
+//The tiers of a big win
+public enum BIG_WIN_TYPE {
+	BIG,
+	MEGA
+}

@@ -1,0 +1,7 @@
+using System;
+
+public interface ISpinAnimator
+{
+	Action onAnimationEnd { get; set; }
+	bool f_isAnimatingSpin { get; }
+}

@@ -1,0 +1,7 @@
+namespace SlotsNetwork
+{
+	public class MachineTableDimensions
+	{
+		public int numOfColumns;
+	}
+}

@@ -1,0 +1,5 @@
+public enum WIN_TYPE {
+	BIG_WIN,
+	BONUS,
+	FLYING_SACK
+}
