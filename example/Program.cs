@@ -19,6 +19,19 @@ public class Program
 		return cat;
 	}
 
+	// The reel spin as the machine's scene joins it: one reel a column.
+	public static ISpinAnimator BuildSpinAnimator(Transform[] reels)
+	{
+		SlotsNetwork.MachineTableDimensions tableDimensions = new SlotsNetwork.MachineTableDimensions();
+		tableDimensions.numOfColumns = reels.Length;
+		return new ClassicSpinAnimator(new SlotsNetwork.ReelSystem(reels), tableDimensions);
+	}
+
+	private static string Positions(Transform[] reels)
+	{
+		return string.Join(" ", Array.ConvertAll(reels, reel => reel.localPosition.y));
+	}
+
 	public static void Main()
 	{
 		Cat cat = StartCat();
@@ -38,6 +51,21 @@ public class Program
 			frames++;
 		}
 		Console.WriteLine("After " + frames + " frames the score floated up to y " + cat.scoreText.transform.localPosition.y + " and is gone");
+
+		Transform[] reels = new Transform[3];
+		for (int column = 0; column < reels.Length; column++) {
+			reels[column] = new GameObject().transform;
+			reels[column].localPosition = new Vector3(column * 100, 0, 0);
+		}
+		Console.WriteLine("Reels at y " + Positions(reels));
+		ISpinAnimator spinAnimator = BuildSpinAnimator(reels);
+		spinAnimator.onAnimationEnd = () => Console.WriteLine("The spin has ended");
+		spinAnimator.animateSpin();
+		Go.update(0.5f);
+		Console.WriteLine("Mid-spin: animating " + spinAnimator.f_isAnimatingSpin + ", reels at y " + Positions(reels));
+		while (spinAnimator.f_isAnimatingSpin)
+			Go.update(0.1f);
+		Console.WriteLine("Reels back at y " + Positions(reels));
 
 		GameSettingsManager.sharedManager().toggleMute();
 		Console.WriteLine("Mute: " + GameSettingsManager.sharedManager().getMuteSetting() + ", listener volume " + AudioListener.volume);

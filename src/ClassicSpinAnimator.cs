@@ -32,6 +32,20 @@ public class ClassicSpinAnimator : MonoBehaviour, ISpinAnimator
 			f_isAnimatingSpinValue = value;
 		}
 	}
+	public void animateSpin ()
+	{
+		f_isAnimatingSpin = true;
+		for (int column = 0; column < f_reelMoveChains.Length; column++) {
+			// Each column spins a little longer than the one on its left.
+			GoTweenConfig moveConfig = new GoTweenConfig();
+			moveConfig.addTweenProperty(new PositionTweenProperty(new Vector3(0, -100, 0), true, true));
+			f_reelMoveChains[column] = new GoTweenChain().append(new GoTween(f_reelSystem.reels[column], 1.0f + 0.25f * column, moveConfig, null));
+			Go.addTween(f_reelMoveChains[column]);
+		}
+		// The last column stops last, so its chain reports the end.
+		f_reelMoveChains[f_reelMoveChains.Length - 1].setOnCompleteHandler(chain => animationEnd());
+	}
+
 	private void animationEnd ()
 	{
 		// Cleared before the reset and callback, so listeners notified of the end already see no

@@ -4,4 +4,5 @@ public interface ISpinAnimator
 {
 	Action onAnimationEnd { get; set; }
 	bool f_isAnimatingSpin { get; }
+	void animateSpin();
 }

@@ -88,7 +88,31 @@ public class GoTween : AbstractGoTween
 	}
 }
 
-public class GoTweenChain {}
+public class GoTweenChain : AbstractGoTween
+{
+	private List<AbstractGoTween> tweens = new List<AbstractGoTween>();
+	private Action<AbstractGoTween> onComplete;
+
+	public GoTweenChain append(AbstractGoTween tween)
+	{
+		tweens.Add(tween);
+		return this;
+	}
+
+	public void setOnCompleteHandler(Action<AbstractGoTween> onComplete) { this.onComplete = onComplete; }
+
+	// Runs its tweens one after another.
+	public override bool advance(float deltaTime)
+	{
+		if (tweens.Count > 0 && tweens[0].advance(deltaTime))
+			tweens.RemoveAt(0);
+		if (tweens.Count > 0)
+			return false;
+		if (onComplete != null)
+			onComplete(this);
+		return true;
+	}
+}
 
 public static class Go
 {

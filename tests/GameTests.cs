@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -67,6 +66,26 @@ public class GameTests
 		Go.update(1.0f);
 		Assert.Equal(100, cat.scoreText.transform.localPosition.y);
 		Assert.False(cat.scoreText.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void SpinMovesTheReelsThenPutsThemBack()
+	{
+		Transform[] reels = { new GameObject().transform, new GameObject().transform };
+		reels[1].localPosition = new Vector3(100, 0, 0);
+		ISpinAnimator animator = Program.BuildSpinAnimator(reels);
+		int ends = 0;
+		animator.onAnimationEnd = () => ends++;
+		animator.animateSpin();
+		Go.update(0.5f);
+		Assert.True(animator.f_isAnimatingSpin);
+		Assert.True(reels[0].localPosition.y < 0 && reels[1].localPosition.y < 0);
+		for (int frame = 0; frame < 30; frame++)
+			Go.update(0.1f);
+		Assert.Equal(1, ends);
+		Assert.False(animator.f_isAnimatingSpin);
+		Assert.Equal(new Vector3(0, 0, 0), reels[0].localPosition);
+		Assert.Equal(new Vector3(100, 0, 0), reels[1].localPosition);
 	}
 
 	[Fact]
