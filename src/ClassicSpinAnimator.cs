@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-public class ClassicSpinAnimator : MonoBehaviour, ISpinAnimator
+public class ClassicSpinAnimator : ISpinAnimator
 {
 	private SlotsNetwork.ReelSystem f_reelSystem;
 	private Vector3[] f_reelInitialPos;
