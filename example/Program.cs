@@ -62,8 +62,8 @@ public class Program
 		spinAnimator.onAnimationEnd = () => Console.WriteLine("The spin has ended");
 		spinAnimator.animateSpin();
 		Go.update(0.5f);
-		Console.WriteLine("Mid-spin: animating " + spinAnimator.f_isAnimatingSpin + ", reels at y " + Positions(reels));
-		while (spinAnimator.f_isAnimatingSpin)
+		Console.WriteLine("Mid-spin: animating " + spinAnimator.isAnimatingSpin + ", reels at y " + Positions(reels));
+		while (spinAnimator.isAnimatingSpin)
 			Go.update(0.1f);
 		Console.WriteLine("Reels back at y " + Positions(reels));
 

@@ -13,7 +13,7 @@ public class ClassicSpinAnimator : ISpinAnimator
 		f_reelMoveChains = new GoTweenChain[tableDimensions.numOfColumns];
 
 		f_reelSystem = reelSystem;
-		f_isAnimatingSpin = false;
+		isAnimatingSpin = false;
 	}
 
 	private Action f_onAnimationEnd;
@@ -22,19 +22,19 @@ public class ClassicSpinAnimator : ISpinAnimator
 		set{ f_onAnimationEnd = value; }
 	}
 
-	private bool f_isAnimatingSpinValue = false;
-	public bool f_isAnimatingSpin {
+	private bool f_isAnimatingSpin = false;
+	public bool isAnimatingSpin {
 		get{
-			return f_isAnimatingSpinValue;
+			return f_isAnimatingSpin;
 		}
 
 		private set{
-			f_isAnimatingSpinValue = value;
+			f_isAnimatingSpin = value;
 		}
 	}
 	public void animateSpin ()
 	{
-		f_isAnimatingSpin = true;
+		isAnimatingSpin = true;
 		for (int column = 0; column < f_reelMoveChains.Length; column++) {
 			// Each column spins a little longer than the one on its left.
 			GoTweenConfig moveConfig = new GoTweenConfig();
@@ -50,7 +50,7 @@ public class ClassicSpinAnimator : ISpinAnimator
 	{
 		// Cleared before the reset and callback, so listeners notified of the end already see no
 		// spin playing.
-		f_isAnimatingSpin = false;
+		isAnimatingSpin = false;
 		f_reelSystem.ResetReelsPosition();
 		onAnimationEnd();
 	}

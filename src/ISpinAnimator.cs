@@ -3,6 +3,6 @@ using System;
 public interface ISpinAnimator
 {
 	Action onAnimationEnd { get; set; }
-	bool f_isAnimatingSpin { get; }
+	bool isAnimatingSpin { get; }
 	void animateSpin();
 }

@@ -78,12 +78,12 @@ public class GameTests
 		animator.onAnimationEnd = () => ends++;
 		animator.animateSpin();
 		Go.update(0.5f);
-		Assert.True(animator.f_isAnimatingSpin);
+		Assert.True(animator.isAnimatingSpin);
 		Assert.True(reels[0].localPosition.y < 0 && reels[1].localPosition.y < 0);
 		for (int frame = 0; frame < 30; frame++)
 			Go.update(0.1f);
 		Assert.Equal(1, ends);
-		Assert.False(animator.f_isAnimatingSpin);
+		Assert.False(animator.isAnimatingSpin);
 		Assert.Equal(new Vector3(0, 0, 0), reels[0].localPosition);
 		Assert.Equal(new Vector3(100, 0, 0), reels[1].localPosition);
 	}
