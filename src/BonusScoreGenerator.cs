@@ -14,7 +14,7 @@ public class BonusScoreGenerator {
 
 		// Int Range excludes its upper bound: step 25 gives 3..24 times 25, so 75 to 600.
 		return UnityEngine.Random.Range(
-			(int)UnityEngine.Mathf.Ceil((float)MIN_SCORE_MULTIPLYIER / (float)mLowestBonusDenomination),
+			(int)UnityEngine.Mathf.Ceil((float)MIN_SCORE_MULTIPLYIER / mLowestBonusDenomination),
 			MAX_SCORE_MULTIPLYIER / mLowestBonusDenomination
 		) * mLowestBonusDenomination;
 
