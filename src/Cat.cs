@@ -52,19 +52,19 @@ public class Cat : MonoBehaviour
         scoreText.gameObject.SetActive( true );
         scoreText.text = "+" + amount;
 
-        GoTweenConfig linePositionTweenConfig = new GoTweenConfig();
-        linePositionTweenConfig.setEaseType(GoEaseType.ExpoInOut);
+        GoTweenConfig scorePositionTweenConfig = new GoTweenConfig();
+        scorePositionTweenConfig.setEaseType(GoEaseType.ExpoInOut);
         // Moves the text 100 units up from its current local position rather than to a fixed
         // point.
-        PositionTweenProperty linePositionTweenProperty = new PositionTweenProperty( new Vector3( 0, 100, 0 ), true, true );
-        linePositionTweenConfig.addTweenProperty( linePositionTweenProperty );
-        linePositionTweenConfig.setEaseType( GoEaseType.Linear );
-        GoTween lineTween = new GoTween( scoreText.transform, 2.0f, linePositionTweenConfig, tween => 
+        PositionTweenProperty scorePositionTweenProperty = new PositionTweenProperty( new Vector3( 0, 100, 0 ), true, true );
+        scorePositionTweenConfig.addTweenProperty( scorePositionTweenProperty );
+        scorePositionTweenConfig.setEaseType( GoEaseType.Linear );
+        GoTween scoreTween = new GoTween( scoreText.transform, 2.0f, scorePositionTweenConfig, tween => 
         {
             // Runs when the 2-second float ends, so the score vanishes at the top.
             scoreText.gameObject.SetActive( false );
         } );
-        Go.addTween(lineTween);
+        Go.addTween(scoreTween);
     }
 
     private void HandleOnClick()
